@@ -36,6 +36,7 @@ public class EnemyAttack : MonoBehaviour
             EnemyLast.SetActive(false);
             yield return new WaitForSeconds(EnemyDeath);
             HurtTexture.SetActive(false);
+            HurtSound.SetActive(false);
         }
     }
     

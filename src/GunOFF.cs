@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Holsters the gun: shows this button's own object and hides the draw button, shoot button,
-/// crosshair and gun.
+/// Holsters the gun: hides this button's own object and shows the draw button; hides the shoot
+/// button, crosshair and gun.
 /// </summary>
 [System.Serializable]
 public class GunOFF : MonoBehaviour
@@ -16,8 +16,8 @@ public class GunOFF : MonoBehaviour
     public virtual void OnMouseDown()
     {
         // Relies on the other button object for drawing; GunON reverses each of these states.
-        OffButtonMe.SetActive(true);
-        OnButton.SetActive(false);
+        OffButtonMe.SetActive(false);
+        OnButton.SetActive(true);
         ShootButton.SetActive(false);
         Crosshair.SetActive(false);
         GunObject.SetActive(false);

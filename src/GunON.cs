@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Draws the gun, reversing GunOFF: hides OffButton and shows the shoot button, crosshair and gun.
+/// Draws the gun, reversing GunOFF: hides this button and shows OffButton, the shoot button, crosshair and gun.
 /// </summary>
 [System.Serializable]
 public class GunON : MonoBehaviour
@@ -14,9 +14,9 @@ public class GunON : MonoBehaviour
 
     public virtual void OnMouseDown()
     {
-        // Hides the holster-state button so only one of the two is shown at once.
-        OffButton.SetActive(false);
-        OnButtonMe.SetActive(true);
+        // Hides this draw button and shows the holster button so only one of the two is shown at once.
+        OffButton.SetActive(true);
+        OnButtonMe.SetActive(false);
         ShootButton.SetActive(true);
         Crosshair.SetActive(true);
         GunObject.SetActive(true);

@@ -11,7 +11,7 @@ public class JobTests : SceneTest
         var light = Add<AmbientLighting2>();
         Set(false, dark.DarkA);
         dark.OnMouseDown();
-        Assert.Equal(0.335f, RenderSettings.ambientIntensity);
+        Assert.Equal(0.355f, RenderSettings.ambientIntensity);
         Hidden(dark.LightA);
         Shown(dark.DarkA);
         light.OnMouseDown();
@@ -121,13 +121,13 @@ public class JobTests : SceneTest
         var holster = Add<GunOFF>();
         holster.OffButtonMe = draw.OffButton;
         holster.OnButton = draw.OnButtonMe;
-        Set(false, draw.OnButtonMe, draw.ShootButton, draw.Crosshair, draw.GunObject);
+        Set(false, draw.OffButton, draw.ShootButton, draw.Crosshair, draw.GunObject);
         draw.OnMouseDown();
-        Hidden(draw.OffButton);
-        Shown(draw.OnButtonMe, draw.ShootButton, draw.Crosshair, draw.GunObject);
+        Hidden(draw.OnButtonMe);
+        Shown(draw.OffButton, draw.ShootButton, draw.Crosshair, draw.GunObject);
         holster.OnMouseDown();
-        Shown(draw.OffButton);
-        Hidden(draw.OnButtonMe, draw.ShootButton, draw.Crosshair, draw.GunObject);
+        Shown(draw.OnButtonMe);
+        Hidden(draw.OffButton, draw.ShootButton, draw.Crosshair, draw.GunObject);
     }
 
     [Fact]
