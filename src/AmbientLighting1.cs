@@ -12,7 +12,7 @@ public class AmbientLighting1 : MonoBehaviour
     /// OnMouseDown needs a collider on this object; sets ambient and shows DarkA.
     /// </summary>
     public virtual void OnMouseDown() {
-        RenderSettings.ambientIntensity = 0.355F;
+        RenderSettings.ambientIntensity = ambientIntensity;
         LightA.SetActive(false);
         DarkA.SetActive(true);
     }

@@ -12,7 +12,7 @@ public class AmbientLighting2 : MonoBehaviour
     /// Counterpart of AmbientLighting1: click sets ambient 0.262 and shows LightA instead.
     /// </summary>
     public virtual void OnMouseDown() {
-        RenderSettings.ambientIntensity = 0.262F;
+        RenderSettings.ambientIntensity = ambientIntensity;
         DarkA.SetActive(false);
         LightA.SetActive(true);
     }

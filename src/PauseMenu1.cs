@@ -7,9 +7,6 @@ using UnityEngine;
 [System.Serializable]
 public class PauseMenu1 : MonoBehaviour
 {
-    /// <summary>
-    /// Not used by OnMouseDown, which writes the literal itself.
-    /// </summary>
     [System.NonSerialized]
     public static float ambientIntensity = 0.262f;
     public GameObject PauseButton;
@@ -26,8 +23,7 @@ public class PauseMenu1 : MonoBehaviour
 
     public virtual void OnMouseDown()
     {
-        // Keep this literal in step with the ambientIntensity field if either changes.
-        RenderSettings.ambientIntensity = 0.262f;
+        RenderSettings.ambientIntensity = ambientIntensity;
 		// Disables only the Light component here; Flashlight1 and Flashlight2 are deactivated as
 		// whole objects below.
 		flashLightObject.enabled = false;

@@ -38,7 +38,7 @@ public class PauseMenu2 : MonoBehaviour
 		JoyS4.enabled = false;
 		Health1.SetActive (false);
 		Health2.SetActive (false);
-		RenderSettings.ambientIntensity = 0.262f;
+		RenderSettings.ambientIntensity = ambientIntensity;
 		PauseButton.SetActive(false);
 		AmbientLight1.SetActive(false);
 		AmbientLight2.SetActive(false);
